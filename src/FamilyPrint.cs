@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
@@ -11,10 +12,109 @@ namespace OBMEVIK
     /// template. When PrintOrder is "1" the layout is normal; any other value mirrors each left
     /// coordinate across PageWidth.
     /// </summary>
-    public class FamilyPrint : Form
+    public partial class FamilyPrint : Form
     {
+        private TreeView treeView1;
+        private TextBox textBox1;
+        private Button button5;
+        private IContainer components = null;
 
         string path;
+
+        public FamilyPrint()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 兄弟排序：1 长，2 次，其余为中文数字
+        /// </summary>
+        protected string GetBOrder(string Order)
+        {
+            switch (Order)
+            {
+                case "": return "";
+                case "1": return "长";
+                case "2": return "次";
+                default: return GetChineseOrder(Order, "1");
+            }
+        }
+
+        /// <summary>
+        /// 排行，以中文数字表示
+        /// </summary>
+        protected string GetPaiHang(string PaiHang)
+        {
+            return GetChineseOrder(PaiHang, "1");
+        }
+
+        /// <summary>
+        /// 数字转为中文数字：OrderType 为 "1" 时用一二三…十百，为 "0" 时用壹贰叁…拾佰
+        /// </summary>
+        protected string GetChineseOrder(string Order, string OrderType)
+        {
+            string digits = OrderType == "0" ? "零壹贰叁肆伍陆柒捌玖" : "零一二三四五六七八九";
+            string ten = OrderType == "0" ? "拾" : "十";
+            string hundred = OrderType == "0" ? "佰" : "百";
+            int n = Convert.ToInt32(Order);
+            string strRet = "";
+            if (n >= 100)
+            {
+                strRet = digits[n / 100] + hundred;
+                if (n % 100 > 0 && n % 100 < 10) strRet += digits[0];
+            }
+            if (n % 100 >= 10)
+            {
+                if (n >= 100 || n % 100 >= 20) strRet += digits[n % 100 / 10];
+                strRet += ten;
+            }
+            if (n % 10 > 0 || n == 0) strRet += digits[n % 10];
+            return strRet;
+        }
+
+        /// <summary>
+        /// 行传的第四行（聘、娶），与第三行一样只有宽栏
+        /// </summary>
+        protected string BForthLine(string RowNum, string Content, string FontName, string FontSize, string FontColor)
+        {
+            return BThirdLine(RowNum, Content, FontName, FontSize, FontColor);
+        }
+
+        protected string BTableBottom()
+        {
+            return "</table><p class=MsoNormal><o:p>&nbsp;</o:p></p>";
+        }
+
+        /// <summary>
+        /// 行传写入临时文件，编码与 BHead 声明的 gb2312 一致
+        /// </summary>
+        protected void WriteDocFile(string Content)
+        {
+            File.WriteAllText("C:\\WINDOWS\\TEMP\\qzhw.doc", Content, Encoding.GetEncoding("gb2312"));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.treeView1 = new TreeView();
+            this.textBox1 = new TextBox();
+            this.button5 = new Button();
+            this.SuspendLayout();
+            this.Controls.Add(this.treeView1);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.button5);
+            this.Name = "FamilyPrint";
+            this.Text = "打印族谱";
+            this.ResumeLayout(false);
+        }
 
         /// <summary>
         ///  替换公示的内容

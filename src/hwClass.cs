@@ -400,7 +400,7 @@ namespace OBMEVIK
 
         public System.Data.DataTable GethwTable(string sql)
         {
-            string sConn = @"server=203.0.113.10;database=obmevik;uid=YOUR_USER;pwd=YOUR_PASSWORD";
+            string sConn = @"server=" + System.Configuration.ConfigurationManager.AppSettings["hwServer"] + ";database=obmevik;uid=YOUR_USER;pwd=YOUR_PASSWORD";
             System.Data.DataTable data = new System.Data.DataTable();
             try
             {
@@ -416,7 +416,7 @@ namespace OBMEVIK
 
         public void ExecSql(string sql)
         {
-            string sConn = @"server=203.0.113.10;database=obmevik;uid=YOUR_USER;pwd=YOUR_PASSWORD";
+            string sConn = @"server=" + System.Configuration.ConfigurationManager.AppSettings["hwServer"] + ";database=obmevik;uid=YOUR_USER;pwd=YOUR_PASSWORD";
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(sConn);
             conn.Open();
             try

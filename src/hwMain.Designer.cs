@@ -873,7 +873,7 @@ namespace OBMEVIK
       this.webBrowser1.ScrollBarsEnabled = false;
       this.webBrowser1.Size = new System.Drawing.Size(992, 20);
       this.webBrowser1.TabIndex = 6;
-      this.webBrowser1.Url = new System.Uri("http://203.0.113.10:86/JPInformation.asp", System.UriKind.Absolute);
+      this.webBrowser1.Url = new System.Uri("http://" + System.Configuration.ConfigurationManager.AppSettings["hwServer"] + ":86/JPInformation.asp", System.UriKind.Absolute);
       // 
       // hwMain
       // 
