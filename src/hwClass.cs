@@ -295,6 +295,60 @@ namespace OBMEVIK
         }
 
 
+        //执行带参数（?）的Sql语句，参数按顺序对应
+        public void ExecParam(string sql, params object[] values)
+        {
+            OleDbConnection conn = new OleDbConnection(connString);
+            conn.Open();
+            try
+            {
+                OleDbCommand odc = new OleDbCommand(sql, conn);
+                foreach (object value in values) odc.Parameters.AddWithValue("?", value);
+                odc.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+            }
+        }
+
+        //带参数（?）的查询
+        public System.Data.DataTable GetParamTable(string sql, params object[] values)
+        {
+            System.Data.DataTable data = new System.Data.DataTable();
+            try
+            {
+                OleDbCommand odc = new OleDbCommand(sql, new OleDbConnection(connString));
+                foreach (object value in values) odc.Parameters.AddWithValue("?", value);
+                OleDbDataAdapter dda = new OleDbDataAdapter();
+                dda.SelectCommand = odc;
+                dda.Fill(data);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+            return data;
+        }
+
+        //将表中的编码列解码为汉字
+        public System.Data.DataTable Decode(System.Data.DataTable dt, params string[] columns)
+        {
+            foreach (DataRow row in dt.Rows)
+            {
+                foreach (string column in columns)
+                {
+                    row[column] = CodingToCharacter(row[column].ToString());
+                }
+            }
+            return dt;
+        }
+
         public string GetMD5(string myString)
         {
             System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();

@@ -30,6 +30,29 @@ public static class Ui
         Directory.CreateDirectory("C:/WINDOWS/TEMP");
     }
 
+    /// <summary>
+    /// Genealogy 1 李氏族谱 with volume 1 长房 (李大 → 李明, 李芳; 李明 → 李强: three generations)
+    /// and volume 2 二房 (李安 → 李平). Member IDs 1-6 in that order, MID = ID.
+    /// </summary>
+    public static void SeedFamily()
+    {
+        Exec("INSERT INTO HWA00 (ID, A0000) VALUES (1, ?)", Code("李氏族谱"));
+        Exec("INSERT INTO HWA01 (ID, A0100, A0101) VALUES (1, 1, ?), (2, 1, ?)", Code("长房"), Code("二房"));
+        Member(1, 1, "李大", 1, "文", "1", 0, 1);
+        Member(2, 1, "李明", 2, "武", "1", 1, 1);
+        Member(3, 1, "李芳", 2, "武", "0", 1, 2);
+        Member(4, 1, "李强", 3, "德", "1", 2, 1);
+        Member(5, 2, "李安", 1, "文", "1", 0, 1);
+        Member(6, 2, "李平", 2, "武", "1", 5, 1);
+        Exec("UPDATE HWA02 SET A0213='1900', A0214='1960', A0224='03', A0225='05', A0222=?, A0223=? WHERE ID=1", Code("[生]出生，[终]去世。"), Code("王氏"));
+    }
+
+    public static void Member(int id, int volume, string name, int generation, string character, string sex, int parent, int order)
+    {
+        Exec("INSERT INTO HWA02 (ID, MID, A0200, A0201, A0207, A0208, A0209, A0210, A0218, A0219, A0226, A0230) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, ?)",
+            id, id, volume, Code(name), generation, Code(character), order, sex, parent, order, Code("李氏族谱"));
+    }
+
     /// <summary>Reads the database behind the program's back, straight through SQLite.</summary>
     public static DataTable Query(string sql, params object[] values)
     {
