@@ -56,10 +56,10 @@ public static class Ui
     /// <summary>Reads the database behind the program's back, straight through SQLite.</summary>
     public static DataTable Query(string sql, params object[] values)
     {
-        return Query(Db, sql, values);
+        return QueryFile(Db, sql, values);
     }
 
-    public static DataTable Query(string file, string sql, params object[] values)
+    public static DataTable QueryFile(string file, string sql, params object[] values)
     {
         DataTable table = new DataTable();
         using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
@@ -73,10 +73,10 @@ public static class Ui
 
     public static void Exec(string sql, params object[] values)
     {
-        Exec(Db, sql, values);
+        ExecFile(Db, sql, values);
     }
 
-    public static void Exec(string file, string sql, params object[] values)
+    public static void ExecFile(string file, string sql, params object[] values)
     {
         using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
         using (SqliteCommand cmd = new SqliteCommand(sql, conn))
