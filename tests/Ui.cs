@@ -36,15 +36,15 @@ public static class Ui
     /// </summary>
     public static void SeedFamily()
     {
-        Exec("INSERT INTO HWA00 (ID, A0000) VALUES (1, ?)", Code("李氏族谱"));
-        Exec("INSERT INTO HWA01 (ID, A0100, A0101) VALUES (1, 1, ?), (2, 1, ?)", Code("长房"), Code("二房"));
+        Exec(Db, "INSERT INTO HWA00 (ID, A0000) VALUES (1, ?)", Code("李氏族谱"));
+        Exec(Db, "INSERT INTO HWA01 (ID, A0100, A0101) VALUES (1, 1, ?), (2, 1, ?)", Code("长房"), Code("二房"));
         Member(1, 1, "李大", 1, "文", "1", 0, 1);
         Member(2, 1, "李明", 2, "武", "1", 1, 1);
         Member(3, 1, "李芳", 2, "武", "0", 1, 2);
         Member(4, 1, "李强", 3, "德", "1", 2, 1);
         Member(5, 2, "李安", 1, "文", "1", 0, 1);
         Member(6, 2, "李平", 2, "武", "1", 5, 1);
-        Exec("UPDATE HWA02 SET A0213='1900', A0214='1960', A0224='03', A0225='05', A0222=?, A0223=? WHERE ID=1", Code("[生]出生，[终]去世。"), Code("王氏"));
+        Exec(Db, "UPDATE HWA02 SET A0213='1900', A0214='1960', A0224='03', A0225='05', A0222=?, A0223=? WHERE ID=1", Code("[生]出生，[终]去世。"), Code("王氏"));
     }
 
     public static void Member(int id, int volume, string name, int generation, string character, string sex, int parent, int order)
@@ -56,10 +56,10 @@ public static class Ui
     /// <summary>Reads the database behind the program's back, straight through SQLite.</summary>
     public static DataTable Query(string sql, params object[] values)
     {
-        return QueryFile(Db, sql, values);
+        return Query(Db, sql, values);
     }
 
-    public static DataTable QueryFile(string file, string sql, params object[] values)
+    public static DataTable Query(string file, string sql, params object[] values)
     {
         DataTable table = new DataTable();
         using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
@@ -73,10 +73,10 @@ public static class Ui
 
     public static void Exec(string sql, params object[] values)
     {
-        ExecFile(Db, sql, values);
+        Exec(Db, sql, values);
     }
 
-    public static void ExecFile(string file, string sql, params object[] values)
+    public static void Exec(string file, string sql, params object[] values)
     {
         using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
         using (SqliteCommand cmd = new SqliteCommand(sql, conn))
