@@ -426,7 +426,7 @@ namespace OBMEVIK
         wc.ExecData("alter table HWS01 Add S0161 char(5) null");
         wc.ExecData("alter table HWS01 Add S0162 char(5) null");
         wc.ExecData("alter table HWS01 Add S0163 char(5) null");
-        wc.ExecData("alter table HWA02 Add A0226 int 0");
+        wc.ExecData("alter table HWA02 Add A0226 int null");
         wc.ExecData("alter table HWA04 Add A0405 char(50) null");
         // Every existing HWS01 row receives the same fixed values. Rows added later get none from
         // this method.
@@ -451,7 +451,7 @@ namespace OBMEVIK
         // This returns one row per distinct (A0200, A0207) pair, sorted ascending, so groups are
         // renumbered in that order.
         DataTable dtable = wc.GetTable("SELECT DISTINCT A0200,A0207 FROM HWA02 order by A0200,A0207");
-        for (Int32 i1 = 1; i1 < dtable.Rows.Count; i1++)
+        for (Int32 i1 = 0; i1 < dtable.Rows.Count; i1++)
         {
           // Within a group, rows sort by the A0226 of the row whose MID equals their A0218, then
           // by A0219. An earlier group may already have renumbered that value, so group order
