@@ -21,19 +21,6 @@ public class DatabaseJobTests
         Ui.Exec(file, "UPDATE HWS02 SET S0201='3.95' WHERE ID=1");
     }
 
-    // Ui.SeedFamily's data; its Exec(sql, code) calls bind to Exec(file, sql) and throw, so the first two go through the file overload here.
-    static void SeedFamily()
-    {
-        Ui.Exec(Ui.Db, "INSERT INTO HWA00 (ID, A0000) VALUES (1, ?)", Ui.Code("李氏族谱"));
-        Ui.Exec(Ui.Db, "INSERT INTO HWA01 (ID, A0100, A0101) VALUES (1, 1, ?), (2, 1, ?)", Ui.Code("长房"), Ui.Code("二房"));
-        Ui.Member(1, 1, "李大", 1, "文", "1", 0, 1);
-        Ui.Member(2, 1, "李明", 2, "武", "1", 1, 1);
-        Ui.Member(3, 1, "李芳", 2, "武", "0", 1, 2);
-        Ui.Member(4, 1, "李强", 3, "德", "1", 2, 1);
-        Ui.Member(5, 2, "李安", 1, "文", "1", 0, 1);
-        Ui.Member(6, 2, "李平", 2, "武", "1", 5, 1);
-    }
-
     static string Column(string sql)
     {
         return string.Join(",", Ui.Query(sql).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
@@ -43,7 +30,7 @@ public class DatabaseJobTests
     public void UpgradeToV396NumbersEachGenerationOfEachVolume()
     {
         Ui.FreshDatabase();
-        SeedFamily();
+        Ui.SeedFamily();
         Ui.Member(7, 1, "李华", 3, "德", "1", 3, 1);
         Ui.Member(8, 1, "李刚", 3, "德", "1", 2, 2);
         MakeV395(Ui.Db);
@@ -68,7 +55,7 @@ public class DatabaseJobTests
     public void RestoreKeepsTheOldFileAndMigratesAnOldBackup()
     {
         Ui.FreshDatabase();
-        SeedFamily();
+        Ui.SeedFamily();
         MakeV395(Ui.Db);
         Drop(Ui.Db, "HWA02", "MID A0224 A0225 A0230");
         Drop(Ui.Db, "HWA00", "A0006");
