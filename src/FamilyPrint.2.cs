@@ -50,13 +50,12 @@ namespace OBMEVIK
                         not10sql = "HWA02.A0210,";
                     }
 
-                    // A0207Min and A0207Max bound the generation loop. The "no members" return
-                    // here happens before pBar is reset in this path, so the bar is left at 10
-                    // until the final reset after the catch block.
+                    // A0207Min and A0207Max bound the generation loop.
                     BDataTable = myClass.GetTable("select top 1 A0207 from hwa02 where a0200 =" + treeView1.SelectedNode.Tag.ToString() + " order by A0207");
                     if (BDataTable.Rows.Count == 0)
                     {
                         MessageBox.Show("没有成员，无法打印！");
+                        pBar.Value = 0;
                         return;
                     }
                     int A0207Min = Convert.ToInt32(BDataTable.Rows[0][0]);
@@ -120,12 +119,9 @@ namespace OBMEVIK
                         BC = BC + BDataTable.Rows[i]["A0224"].ToString() + "时生";
                     }
                     BC1 = BDataTable.Rows[i]["A0214"].ToString().Trim();
-                    // The death text reuses A0224, the same field that is appended to the birth
-                    // text. So whenever A0224 is non-empty, the "时生" suffix and the "时终" suffix
-                    // carry the same value.
-                    if (BDataTable.Rows[i]["A0224"].ToString().Trim().Length > 0)
+                    if (BDataTable.Rows[i]["A0225"].ToString().Trim().Length > 0)
                     {
-                        BC1 = BC1 + BDataTable.Rows[i]["A0224"].ToString() + "时终";
+                        BC1 = BC1 + BDataTable.Rows[i]["A0225"].ToString() + "时终";
                     }
                     BDataTable.Rows[i]["A0222"] = myClass.CodingToCharacter(BDataTable.Rows[i]["A0222"].ToString());
                     BDataTable.Rows[i]["A0222"] = BDataTable.Rows[i]["A0222"].ToString().Replace("[生]", BC).Replace("［生］", BC).Replace("[终]", BC1).Replace("［终］", BC1);
@@ -397,9 +393,7 @@ namespace OBMEVIK
         }
         protected string BTitle(string Title, string FontName,string FontSize,string FontColor){
             string strRet = "<p class=MsoNormal align=center style='text-align:center'>";
-            // FontColor is applied only to the blank spacer paragraph that follows. The title text
-            // itself is always red.
-            strRet = strRet + "<span style='font-size:" + FontSize + "pt;font-family:" + FontName + ";color:red'>" + Title + "</span></p>";
+            strRet = strRet + "<span style='font-size:" + FontSize + "pt;font-family:" + FontName + ";color:" + FontColor + "'>" + Title + "</span></p>";
             strRet = strRet + "<p class=MsoNormal><span lang=EN-US style='mso-bidi-font-size:10.5pt;";
             strRet = strRet + "font-family:黑体;color:" + FontColor + "'><o:p>&nbsp;</o:p></span></p>";    
             return strRet;

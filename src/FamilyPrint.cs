@@ -363,16 +363,14 @@ namespace OBMEVIK
             temp = temp + "<o:column v:ext='view' color='black [0]' color2='white [7]'/>";
             temp = temp + "</v:stroke>";
             temp = temp + "<v:shadow color='#ccc [4]'/>";
-            // In normal order the textbox is self-closing and the text flows horizontally. In
-            // mirrored order it is opened with vertical-ideographic flow and is not closed before
-            // the Publisher block that follows.
+            // In normal order the text flows horizontally, in mirrored order vertically.
             if (PrintOrder == "1")
             {
                 temp = temp + "<v:textbox style='mso-column-margin:2mm' inset='0,0,0,0'/>";
             }
             else
             {
-                temp = temp + "<v:textbox style='layout-flow:vertical-ideographic;mso-column-margin:2mm' inset='0,0,0,0'>";
+                temp = temp + "<v:textbox style='layout-flow:vertical-ideographic;mso-column-margin:2mm' inset='0,0,0,0'/>";
             }
 
             temp = temp + "<![if pub]><b:otyEscherText type='OplPo' oty='1' oh='" + oh + "'>";
@@ -389,10 +387,9 @@ namespace OBMEVIK
             temp = temp + "</v:shape><![endif]-->";
 
 
-            // The non-VML fallback always places the block at the unmirrored StartPointX, whatever
-            // PrintOrder is. Its table cell is fixed at 163×46 px no matter what Width and Height
-            // are.
-            temp = temp + "<![if !vml]><span style='mso-ignore:vglayout;position:absolute;z-index:" + ID + ";left:" + StartPointX + "pt;top:" + StartPointY + "pt;width:"
+            // The non-VML fallback is placed as the VML shape. Its table cell is fixed at 163×46 px
+            // no matter what Width and Height are.
+            temp = temp + "<![if !vml]><span style='mso-ignore:vglayout;position:absolute;z-index:" + ID + ";left:" + (PrintOrder == "1" ? StartPointX : (PageWidth - Convert.ToDouble(StartPointX) - Convert.ToDouble(Width)).ToString()) + "pt;top:" + StartPointY + "pt;width:"
               + Width + "pt;height:" + Height + "pt'>";
             temp = temp + "<table cellpadding=0 cellspacing=0><tr>";
             temp = temp + "<td width=163 height=46 style='vertical-align:top'><![endif]>";
@@ -430,10 +427,9 @@ namespace OBMEVIK
             }
             else
             {
-                // In mirrored order x becomes PageWidth − X, with no width subtracted because a
-                // line has none, and LineSpace is still added rather than subtracted. For example,
-                // PageWidth 595, X 100 and LineSpace 11 give 506pt.
-                temp = temp + " mso-wrap-distance-bottom:2.88pt' from='" + (PageWidth - Convert.ToDouble(StartPointX) + LineSpace).ToString() + "pt," + StartPointY + "pt' to='" + (PageWidth - Convert.ToDouble(EndPointX) + LineSpace).ToString() + "pt," + EndPointY + "pt'";
+                // In mirrored order x becomes PageWidth − X − LineSpace, so the line keeps to the
+                // mirrored name box. For example, PageWidth 595, X 100 and LineSpace 11 give 484pt.
+                temp = temp + " mso-wrap-distance-bottom:2.88pt' from='" + (PageWidth - Convert.ToDouble(StartPointX) - LineSpace).ToString() + "pt," + StartPointY + "pt' to='" + (PageWidth - Convert.ToDouble(EndPointX) - LineSpace).ToString() + "pt," + EndPointY + "pt'";
             }
             // No space comes before strokecolor, so it is joined to the closing quote of the to
             // attribute. LineColor is inserted as given.
@@ -505,9 +501,8 @@ namespace OBMEVIK
             temp = temp + "</b:otyEscherText>";
             temp = temp + "<![endif]>";
             temp = temp + "</v:shape><![endif]-->";
-            // The fallback always uses the mirrored position, and it subtracts 22 where the VML
-            // shape uses 13, so in normal order the two positions do not agree.
-            temp = temp + "<![if !vml]><span style='mso-ignore:vglayout;position:absolute;z-index:5;left:" + (PageWidth - Convert.ToDouble(PointX) - 22).ToString() + "pt;top:" + PointY + "pt;width:" +
+            // The fallback is placed as the VML shape.
+            temp = temp + "<![if !vml]><span style='mso-ignore:vglayout;position:absolute;z-index:5;left:" + (PrintOrder == "1" ? PointX : (PageWidth - Convert.ToDouble(PointX) - 13).ToString()) + "pt;top:" + PointY + "pt;width:" +
                 "14.18pt;height:14.17pt'>";
             temp = temp + "<table cellpadding=0 cellspacing=0><tr>";
             temp = temp + "<td width=19 height=19 style='vertical-align:top'><![endif]>";
