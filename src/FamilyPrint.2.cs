@@ -17,15 +17,7 @@ namespace OBMEVIK
             {
                 hwClass myClass = new hwClass();
                 myClass.killWinWordProcess();
-                // The Tag of the selected node's parent is spliced directly into an IN list. That
-                // list picks the settings row from HWS01. If no settings row matches, the row with
-                // S0100=0 is used as the default. If that default row is also missing, the Rows[0]
-                // reads below will throw.
-                DataTable myDataTable = myClass.GetTable("select top 1 * from HWS01 where S0100 in (" + treeView1.SelectedNode.Parent.Tag.ToString() + ")");
-                if (myDataTable.Rows.Count == 0)
-                {
-                    myDataTable = myClass.GetTable("select * from HWS01 where S0100=0");
-                }
+                DataTable myDataTable = GetSetup();
                 string BS0134 = myDataTable.Rows[0]["S0134"].ToString();
                 string strSQL = "";
                 DataTable BDataTable = new DataTable();
@@ -307,6 +299,29 @@ namespace OBMEVIK
             pBar.Value = 0;
         }
 
+        protected DataTable GetSetup()
+        {
+            hwClass myClass = new hwClass();
+            // The Tag of the selected node's parent is spliced directly into an IN list. That
+            // list picks the settings row from HWS01. If no settings row matches, the row with
+            // S0100=0 is used as the default. If that default row is also missing, the Rows[0]
+            // reads of the callers will throw.
+            DataTable myDataTable = myClass.GetTable("select top 1 * from HWS01 where S0100 in (" + treeView1.SelectedNode.Parent.Tag.ToString() + ")");
+            if (myDataTable.Rows.Count == 0)
+            {
+                myDataTable = myClass.GetTable("select * from HWS01 where S0100=0");
+            }
+            return myDataTable;
+        }
+
+        // PageSize is "width|height" in centimetres. Value i is converted to points as cm ×
+        // 72 / 2.54 and rounded to two decimals: for example, 21 becomes 595.28pt and 29.7
+        // becomes 841.89pt. A value with no '|' or a non-numeric part throws.
+        protected double PagePt(string PageSize, int i)
+        {
+            return Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[i]) * 72 * 100 / 2.54) / 100.0;
+        }
+
         protected string BHead(string PageSize)
         {
             // This builds the Word-flavoured HTML head that Word recognises when it opens the
@@ -367,10 +382,7 @@ namespace OBMEVIK
             BText = BText + "span.GramE{mso-style-name:'';mso-gram-e:yes;}";
             BText = BText + " /* Page Definitions */";
             BText = BText + " @page{mso-page-border-surround-header:no;mso-page-border-surround-footer:no;}";
-            // PageSize is "width|height" in centimetres. Each value is converted to points as cm ×
-            // 72 / 2.54 and rounded to two decimals: for example, 21 becomes 595.28pt and 29.7
-            // becomes 841.89pt. A value with no '|' or a non-numeric part throws.
-            BText = BText + "@page Section1{size:" + (Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[0]) * 72 * 100 / 2.54 + 0.5) / 100.0).ToString() + "pt " + (Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[1]) * 72 * 100 / 2.54 + 0.5) / 100.0).ToString() + "pt;";
+            BText = BText + "@page Section1{size:" + PagePt(PageSize, 0) + "pt " + PagePt(PageSize, 1) + "pt;";
             BText = BText + "\tmargin:72.0pt 90.0pt 72.0pt 90.0pt;mso-header-margin:42.55pt;mso-footer-margin:49.6pt;mso-paper-source:0;layout-grid:15.6pt;}";
             BText = BText + "div.Section1{page:Section1;}-->";
             BText = BText + "</style>";
