@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Data;
+using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
@@ -17,6 +19,9 @@ namespace OBMEVIK
         private TreeView treeView1;
         private TextBox textBox1;
         private Button button5;
+        private Button button1;
+        private Button button2;
+        private Button button3;
         private IContainer components = null;
 
         string path;
@@ -24,6 +29,108 @@ namespace OBMEVIK
         public FamilyPrint()
         {
             InitializeComponent();
+        }
+
+        private void FamilyPrint_Load(object sender, EventArgs e)
+        {
+            hwClass h = new hwClass();
+            foreach (DataRow r in h.Decode(h.GetTable("SELECT ID, A0000 FROM HWA00"), "A0000").Rows)
+            {
+                TreeNode node = treeView1.Nodes.Add(r["A0000"].ToString());
+                node.Tag = r["ID"];
+                foreach (DataRow v in h.Decode(h.GetParamTable("SELECT ID, A0101 FROM HWA01 WHERE A0100=?", r["ID"]), "A0101").Rows)
+                {
+                    node.Nodes.Add(v["A0101"].ToString()).Tag = v["ID"];
+                }
+            }
+            treeView1.ExpandAll();
+        }
+
+        private bool NoVolume()
+        {
+            if (treeView1.SelectedNode != null && treeView1.SelectedNode.Parent != null) return false;
+            MessageBox.Show("请选择卷宗！");
+            return true;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (NoVolume()) return;
+            if (textBox1.Text == "")
+            {
+                MessageBox.Show("请选择输出路径！");
+                return;
+            }
+            PPrintChart(treeView1.SelectedNode.Text);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (!NoVolume()) WPrintBiography(treeView1.SelectedNode.Text);
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// 世系图：世代为行；无子者占下一列，父亲与长子同列
+        /// </summary>
+        protected void PPrintChart(string Title)
+        {
+            try
+            {
+                hwClass h = new hwClass();
+                DataRow s = GetSetup().Rows[0];
+                double w = PagePt(s["S0130"].ToString(), 0);
+                DataTable dt = h.Decode(h.GetParamTable("SELECT MID, A0201, A0207, A0208, A0218, A0219 FROM HWA02 WHERE A0200=? ORDER BY A0207, A0219", treeView1.SelectedNode.Tag), "A0201", "A0208");
+                if (dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("没有成员，无法打印！");
+                    return;
+                }
+                dt.Columns.Add("X", typeof(double));
+                dt.Columns.Add("Y", typeof(double), "(A0207-" + dt.Rows[0]["A0207"] + ")*80+120");
+                int col = 0, oh = 300;
+                foreach (DataRow r in dt.Rows)
+                {
+                    if (dt.Select("MID=" + r["A0218"]).Length == 0) PlaceMember(dt, r, ref col);
+                }
+                string text = PPrintTitle(Title, s["S0121"].ToString(), s["S0122"].ToString());
+                object gen = null;
+                foreach (DataRow r in dt.Rows)
+                {
+                    if (!r["A0207"].Equals(gen)) text += NOPPrintOrder(r["A0207"].ToString(), 0, (double)r["Y"], r["A0207"] + "," + r["A0208"], (oh++).ToString(), s["S0124"].ToString(), s["S0125"].ToString(), "1", w, "1", "0", 1, 0, 36, 36);
+                    gen = r["A0207"];
+                    text += PPrintName(r["MID"].ToString(), r["X"].ToString(), r["Y"].ToString(), r["A0201"].ToString(), (oh++).ToString(), s["S0127"].ToString(), s["S0128"].ToString(), "1", w);
+                    foreach (DataRow p in dt.Select("MID=" + r["A0218"]))
+                    {
+                        text += PPrintLine(r["MID"].ToString(), p["X"].ToString(), ((double)p["Y"] + 45.35).ToString(), r["X"].ToString(), r["Y"].ToString(), "black", (oh++).ToString(), "1", w, 11);
+                    }
+                }
+                string file = textBox1.Text + "\\" + Title + ".htm";
+                File.Copy(Application.StartupPath + "\\qzhw.htm", file, true);
+                WritePubFile(file, text, w.ToString(), PagePt(s["S0130"].ToString(), 1).ToString());
+                MessageBox.Show("世系图生成完成！");
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+            }
+        }
+
+        private int PlaceMember(DataTable dt, DataRow r, ref int col)
+        {
+            int c = -1;
+            foreach (DataRow k in dt.Select("A0218=" + r["MID"], "A0219"))
+            {
+                int i = PlaceMember(dt, k, ref col);
+                if (c < 0) c = i;
+            }
+            if (c < 0) c = col++;
+            r["X"] = 72 + c * 36;
+            return c;
         }
 
         /// <summary>
@@ -107,13 +214,82 @@ namespace OBMEVIK
             this.treeView1 = new TreeView();
             this.textBox1 = new TextBox();
             this.button5 = new Button();
+            this.button1 = new Button();
+            this.button2 = new Button();
+            this.button3 = new Button();
             this.SuspendLayout();
+            // 
+            // treeView1
+            // 
+            this.treeView1.HideSelection = false;
+            this.treeView1.Location = new Point(12, 12);
+            this.treeView1.Name = "treeView1";
+            this.treeView1.Size = new Size(250, 280);
+            this.treeView1.TabIndex = 0;
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new Point(278, 13);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new Size(200, 21);
+            this.textBox1.TabIndex = 1;
+            // 
+            // button5
+            // 
+            this.button5.Location = new Point(484, 12);
+            this.button5.Name = "button5";
+            this.button5.Size = new Size(75, 23);
+            this.button5.TabIndex = 2;
+            this.button5.Text = "浏  览";
+            this.button5.UseVisualStyleBackColor = true;
+            this.button5.Click += new EventHandler(this.button5_Click);
+            // 
+            // button1
+            // 
+            this.button1.Location = new Point(278, 60);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(90, 23);
+            this.button1.TabIndex = 3;
+            this.button1.Text = "打印世系图";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.Location = new Point(278, 100);
+            this.button2.Name = "button2";
+            this.button2.Size = new Size(90, 23);
+            this.button2.TabIndex = 4;
+            this.button2.Text = "打印行传";
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new EventHandler(this.button2_Click);
+            // 
+            // button3
+            // 
+            this.button3.Location = new Point(484, 269);
+            this.button3.Name = "button3";
+            this.button3.Size = new Size(75, 23);
+            this.button3.TabIndex = 5;
+            this.button3.Text = "退\u3000出";
+            this.button3.UseVisualStyleBackColor = true;
+            this.button3.Click += new EventHandler(this.button3_Click);
+            // 
+            // FamilyPrint
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(574, 304);
             this.Controls.Add(this.treeView1);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.button5);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button3);
             this.Name = "FamilyPrint";
             this.Text = "打印族谱";
+            this.Load += new EventHandler(this.FamilyPrint_Load);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>
