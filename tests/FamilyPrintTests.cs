@@ -15,27 +15,6 @@ public class FamilyPrintTests
         public string C(string order, string type) { return GetChineseOrder(order, type); }
     }
 
-    // Ui.SeedFamily's Exec(sql, code) calls bind to the Exec(file, sql, ...) overload and fail; the same seed:
-    static void Seed()
-    {
-        Ui.FreshDatabase();
-        Ui.Exec(Ui.Db, "INSERT INTO HWA00 (ID, A0000) VALUES (1, ?)", Ui.Code("李氏族谱"));
-        Ui.Exec(Ui.Db, "INSERT INTO HWA01 (ID, A0100, A0101) VALUES (1, 1, ?), (2, 1, ?)", Ui.Code("长房"), Ui.Code("二房"));
-        Ui.Member(1, 1, "李大", 1, "文", "1", 0, 1);
-        Ui.Member(2, 1, "李明", 2, "武", "1", 1, 1);
-        Ui.Member(3, 1, "李芳", 2, "武", "0", 1, 2);
-        Ui.Member(4, 1, "李强", 3, "德", "1", 2, 1);
-        Ui.Member(5, 2, "李安", 1, "文", "1", 0, 1);
-        Ui.Member(6, 2, "李平", 2, "武", "1", 5, 1);
-        Ui.Exec(Ui.Db, "UPDATE HWA02 SET A0213='1900', A0214='1960', A0224='03', A0225='05', A0222=?, A0223=? WHERE ID=1", Ui.Code("[生]出生，[终]去世。"), Ui.Code("王氏"));
-    }
-
-    static FamilyPrint Open(out hwMain main)
-    {
-        main = Ui.Main();
-        return Ui.Open<FamilyPrint>(main);
-    }
-
     static string Chart(FamilyPrint f, string dir)
     {
         Ui.Field<TextBox>(f, "textBox1").Text = dir;
@@ -46,9 +25,9 @@ public class FamilyPrintTests
     [Fact]
     public void BiographyOfAVolumeLandsOnTheDesktopOneTablePerGeneration()
     {
-        Seed();
-        hwMain main;
-        var f = Open(out main);
+        Ui.FreshDatabase(); Ui.SeedFamily();
+        var main = Ui.Main();
+        var f = Ui.Open<FamilyPrint>(main);
         var tree = Ui.Field<TreeView>(f, "treeView1");
         Assert.Equal("李氏族谱", tree.Nodes[0].Text);
         Assert.Equal(new[] { "长房", "二房" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -70,9 +49,9 @@ public class FamilyPrintTests
     [Fact]
     public void ChartPlacesGenerationsInRowsAndEachParentAboveItsFirstChild()
     {
-        Seed();
-        hwMain main;
-        var f = Open(out main);
+        Ui.FreshDatabase(); Ui.SeedFamily();
+        var main = Ui.Main();
+        var f = Ui.Open<FamilyPrint>(main);
         var tree = Ui.Field<TreeView>(f, "treeView1");
         Assert.Equal(new[] { "请选择卷宗！" }, Ui.Click(f, "button1"));
         tree.SelectedNode = tree.Nodes[0].Nodes[0];
@@ -107,10 +86,10 @@ public class FamilyPrintTests
     [Fact]
     public void ChartPageSizeComesFromTheGenealogysSettingsRow()
     {
-        Seed();
+        Ui.FreshDatabase(); Ui.SeedFamily();
         Ui.Exec("INSERT INTO HWS01 (S0100, S0130, S0134) VALUES (1, '10|20', '100')");
-        hwMain main;
-        var f = Open(out main);
+        var main = Ui.Main();
+        var f = Ui.Open<FamilyPrint>(main);
         var tree = Ui.Field<TreeView>(f, "treeView1");
         tree.SelectedNode = tree.Nodes[0].Nodes[0];
         string dir = Path.Combine(Ui.Dir, "chart2");
@@ -122,11 +101,11 @@ public class FamilyPrintTests
     [Fact]
     public void EmptyVolumeGivesAMessageAndResetsTheProgressBar()
     {
-        Seed();
+        Ui.FreshDatabase(); Ui.SeedFamily();
         Ui.Exec(Ui.Db, "INSERT INTO HWA01 (ID, A0100, A0101) VALUES (3, 1, ?)", Ui.Code("三房"));
         Ui.Exec("UPDATE HWS01 SET S0134='000'");
-        hwMain main;
-        var f = Open(out main);
+        var main = Ui.Main();
+        var f = Ui.Open<FamilyPrint>(main);
         var tree = Ui.Field<TreeView>(f, "treeView1");
         tree.SelectedNode = tree.Nodes[0].Nodes[2];
         Assert.Equal(new[] { "没有成员，无法打印！" }, Ui.Click(f, "button2"));
