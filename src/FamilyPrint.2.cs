@@ -17,15 +17,7 @@ namespace OBMEVIK
             {
                 hwClass myClass = new hwClass();
                 myClass.killWinWordProcess();
-                // The Tag of the selected node's parent is spliced directly into an IN list. That
-                // list picks the settings row from HWS01. If no settings row matches, the row with
-                // S0100=0 is used as the default. If that default row is also missing, the Rows[0]
-                // reads below will throw.
-                DataTable myDataTable = myClass.GetTable("select top 1 * from HWS01 where S0100 in (" + treeView1.SelectedNode.Parent.Tag.ToString() + ")");
-                if (myDataTable.Rows.Count == 0)
-                {
-                    myDataTable = myClass.GetTable("select * from HWS01 where S0100=0");
-                }
+                DataTable myDataTable = GetSetup();
                 string BS0134 = myDataTable.Rows[0]["S0134"].ToString();
                 string strSQL = "";
                 DataTable BDataTable = new DataTable();
@@ -50,13 +42,12 @@ namespace OBMEVIK
                         not10sql = "HWA02.A0210,";
                     }
 
-                    // A0207Min and A0207Max bound the generation loop. The "no members" return
-                    // here happens before pBar is reset in this path, so the bar is left at 10
-                    // until the final reset after the catch block.
+                    // A0207Min and A0207Max bound the generation loop.
                     BDataTable = myClass.GetTable("select top 1 A0207 from hwa02 where a0200 =" + treeView1.SelectedNode.Tag.ToString() + " order by A0207");
                     if (BDataTable.Rows.Count == 0)
                     {
                         MessageBox.Show("没有成员，无法打印！");
+                        pBar.Value = 0;
                         return;
                     }
                     int A0207Min = Convert.ToInt32(BDataTable.Rows[0][0]);
@@ -120,12 +111,9 @@ namespace OBMEVIK
                         BC = BC + BDataTable.Rows[i]["A0224"].ToString() + "时生";
                     }
                     BC1 = BDataTable.Rows[i]["A0214"].ToString().Trim();
-                    // The death text reuses A0224, the same field that is appended to the birth
-                    // text. So whenever A0224 is non-empty, the "时生" suffix and the "时终" suffix
-                    // carry the same value.
-                    if (BDataTable.Rows[i]["A0224"].ToString().Trim().Length > 0)
+                    if (BDataTable.Rows[i]["A0225"].ToString().Trim().Length > 0)
                     {
-                        BC1 = BC1 + BDataTable.Rows[i]["A0224"].ToString() + "时终";
+                        BC1 = BC1 + BDataTable.Rows[i]["A0225"].ToString() + "时终";
                     }
                     BDataTable.Rows[i]["A0222"] = myClass.CodingToCharacter(BDataTable.Rows[i]["A0222"].ToString());
                     BDataTable.Rows[i]["A0222"] = BDataTable.Rows[i]["A0222"].ToString().Replace("[生]", BC).Replace("［生］", BC).Replace("[终]", BC1).Replace("［终］", BC1);
@@ -311,6 +299,29 @@ namespace OBMEVIK
             pBar.Value = 0;
         }
 
+        protected DataTable GetSetup()
+        {
+            hwClass myClass = new hwClass();
+            // The Tag of the selected node's parent is spliced directly into an IN list. That
+            // list picks the settings row from HWS01. If no settings row matches, the row with
+            // S0100=0 is used as the default. If that default row is also missing, the Rows[0]
+            // reads of the callers will throw.
+            DataTable myDataTable = myClass.GetTable("select top 1 * from HWS01 where S0100 in (" + treeView1.SelectedNode.Parent.Tag.ToString() + ")");
+            if (myDataTable.Rows.Count == 0)
+            {
+                myDataTable = myClass.GetTable("select * from HWS01 where S0100=0");
+            }
+            return myDataTable;
+        }
+
+        // PageSize is "width|height" in centimetres. Value i is converted to points as cm ×
+        // 72 / 2.54 and rounded to two decimals: for example, 21 becomes 595.28pt and 29.7
+        // becomes 841.89pt. A value with no '|' or a non-numeric part throws.
+        protected double PagePt(string PageSize, int i)
+        {
+            return Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[i]) * 72 * 100 / 2.54) / 100.0;
+        }
+
         protected string BHead(string PageSize)
         {
             // This builds the Word-flavoured HTML head that Word recognises when it opens the
@@ -371,10 +382,7 @@ namespace OBMEVIK
             BText = BText + "span.GramE{mso-style-name:'';mso-gram-e:yes;}";
             BText = BText + " /* Page Definitions */";
             BText = BText + " @page{mso-page-border-surround-header:no;mso-page-border-surround-footer:no;}";
-            // PageSize is "width|height" in centimetres. Each value is converted to points as cm ×
-            // 72 / 2.54 and rounded to two decimals: for example, 21 becomes 595.28pt and 29.7
-            // becomes 841.89pt. A value with no '|' or a non-numeric part throws.
-            BText = BText + "@page Section1{size:" + (Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[0]) * 72 * 100 / 2.54 + 0.5) / 100.0).ToString() + "pt " + (Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[1]) * 72 * 100 / 2.54 + 0.5) / 100.0).ToString() + "pt;";
+            BText = BText + "@page Section1{size:" + PagePt(PageSize, 0) + "pt " + PagePt(PageSize, 1) + "pt;";
             BText = BText + "\tmargin:72.0pt 90.0pt 72.0pt 90.0pt;mso-header-margin:42.55pt;mso-footer-margin:49.6pt;mso-paper-source:0;layout-grid:15.6pt;}";
             BText = BText + "div.Section1{page:Section1;}-->";
             BText = BText + "</style>";
@@ -397,9 +405,7 @@ namespace OBMEVIK
         }
         protected string BTitle(string Title, string FontName,string FontSize,string FontColor){
             string strRet = "<p class=MsoNormal align=center style='text-align:center'>";
-            // FontColor is applied only to the blank spacer paragraph that follows. The title text
-            // itself is always red.
-            strRet = strRet + "<span style='font-size:" + FontSize + "pt;font-family:" + FontName + ";color:red'>" + Title + "</span></p>";
+            strRet = strRet + "<span style='font-size:" + FontSize + "pt;font-family:" + FontName + ";color:" + FontColor + "'>" + Title + "</span></p>";
             strRet = strRet + "<p class=MsoNormal><span lang=EN-US style='mso-bidi-font-size:10.5pt;";
             strRet = strRet + "font-family:黑体;color:" + FontColor + "'><o:p>&nbsp;</o:p></span></p>";    
             return strRet;
