@@ -319,7 +319,7 @@ namespace OBMEVIK
         // becomes 841.89pt. A value with no '|' or a non-numeric part throws.
         protected double PagePt(string PageSize, int i)
         {
-            return Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[i]) * 72 * 100 / 2.54) / 100.0;
+            return Convert.ToInt32(Convert.ToDouble(PageSize.Split('|')[i]) * 72 * 100 / 2.54 + 0.5) / 100.0;
         }
 
         protected string BHead(string PageSize)

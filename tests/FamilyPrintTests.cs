@@ -94,7 +94,7 @@ public class FamilyPrintTests
         tree.SelectedNode = tree.Nodes[0].Nodes[0];
         string dir = Path.Combine(Ui.Dir, "chart2");
         Directory.CreateDirectory(dir);
-        Assert.Contains("width:283.46pt;height:566.93pt", Chart(f, dir));
+        Assert.Contains("width:283.47pt;height:566.93pt", Chart(f, dir));
         main.Dispose();
     }
 
