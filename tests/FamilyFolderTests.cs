@@ -5,24 +5,16 @@ using Xunit;
 
 public class FamilyFolderTests
 {
-    // Ui.SeedFamily's Exec(sql, string…) calls bind to Exec(file, sql, …): its genealogy and volume rows go in here.
     static hwMain Seed()
     {
         Ui.FreshDatabase();
-        Ui.Exec(Ui.Db, "INSERT INTO HWA00 (ID, A0000) VALUES (1, ?)", Ui.Code("李氏族谱"));
-        Ui.Exec(Ui.Db, "INSERT INTO HWA01 (ID, A0100, A0101) VALUES (1, 1, ?), (2, 1, ?)", Ui.Code("长房"), Ui.Code("二房"));
-        Ui.Member(1, 1, "李大", 1, "文", "1", 0, 1);
-        Ui.Member(2, 1, "李明", 2, "武", "1", 1, 1);
-        Ui.Member(3, 1, "李芳", 2, "武", "0", 1, 2);
-        Ui.Member(4, 1, "李强", 3, "德", "1", 2, 1);
-        Ui.Member(5, 2, "李安", 1, "文", "1", 0, 1);
-        Ui.Member(6, 2, "李平", 2, "武", "1", 5, 1);
+        Ui.SeedFamily();
         return Ui.Main();
     }
 
-    static long Count(string sql, params object[] values)
+    static long Count(string sql)
     {
-        return (long)Ui.Query(sql, values).Rows[0][0];
+        return (long)Ui.Query(sql).Rows[0][0];
     }
 
     [Fact]
