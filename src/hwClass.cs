@@ -349,6 +349,19 @@ namespace OBMEVIK
             return dt;
         }
 
+        //族谱的设置行（HWS01），没有时取S0100=0的默认行
+        public System.Data.DataRow GetSetup(object family)
+        {
+            return GetParamTable("SELECT TOP 1 * FROM HWS01 WHERE S0100=? OR S0100=0 ORDER BY S0100 DESC", family).Rows[0];
+        }
+
+        //族谱没有设置行时，复制S0100=0的默认行
+        public void NewSetup(object family)
+        {
+            string c = "S0121,S0122,S0123,S0124,S0125,S0126,S0127,S0128,S0129,S0130,S0131,S0132,S0133,S0134,S0135,S0151,S0152,S0153,S0154,S0155,S0156,S0157,S0158,S0159,S0160,S0161,S0162,S0163";
+            ExecParam("INSERT INTO HWS01 (S0100," + c + ") SELECT ?," + c + " FROM HWS01 WHERE S0100=0 AND NOT EXISTS (SELECT ID FROM HWS01 WHERE S0100=?)", family, family);
+        }
+
         public string GetMD5(string myString)
         {
             System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
