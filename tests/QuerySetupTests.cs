@@ -46,9 +46,9 @@ public class QuerySetupTests
         Ui.Field<TextBox>(f, "textBox7").Text = "楷体";
         Ui.Field<TextBox>(f, "textBox10").Text = "18.2|25.7";
         Assert.Equal(new[] { "保存完成！" }, Ui.Click(f, "button1"));
-        var row = Ui.Query("SELECT * FROM HWS01 WHERE S0100=1").Rows;
-        Assert.Equal(1, row.Count);
-        Assert.Equal(new object[] { "黑体", "楷体", "18.2|25.7", "100", "2.5" }, new[] { row[0]["S0121"], row[0]["S0127"], row[0]["S0130"], row[0]["S0134"], row[0]["S0151"] });
+        var rows = Ui.Query("SELECT * FROM HWS01 WHERE S0100=1").Rows;
+        Assert.Equal(1, rows.Count);
+        Assert.Equal(new object[] { "黑体", "楷体", "18.2|25.7", "100", "2.5" }, new[] { rows[0]["S0121"], rows[0]["S0127"], rows[0]["S0130"], rows[0]["S0134"], rows[0]["S0151"] });
         Assert.Equal("宋体", Ui.Query("SELECT S0127 FROM HWS01 WHERE S0100=0").Rows[0][0]);
         Ui.Click(f, "button1");
         Assert.Equal(1, Ui.Query("SELECT * FROM HWS01 WHERE S0100=1").Rows.Count);
