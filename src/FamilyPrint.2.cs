@@ -17,7 +17,15 @@ namespace OBMEVIK
             {
                 hwClass myClass = new hwClass();
                 myClass.killWinWordProcess();
-                DataTable myDataTable = GetSetup();
+                // The Tag of the selected node's parent is spliced directly into an IN list. That
+                // list picks the settings row from HWS01. If no settings row matches, the row with
+                // S0100=0 is used as the default. If that default row is also missing, the Rows[0]
+                // reads below will throw.
+                DataTable myDataTable = myClass.GetTable("select top 1 * from HWS01 where S0100 in (" + treeView1.SelectedNode.Parent.Tag.ToString() + ")");
+                if (myDataTable.Rows.Count == 0)
+                {
+                    myDataTable = myClass.GetTable("select * from HWS01 where S0100=0");
+                }
                 string BS0134 = myDataTable.Rows[0]["S0134"].ToString();
                 string strSQL = "";
                 DataTable BDataTable = new DataTable();
@@ -297,21 +305,6 @@ namespace OBMEVIK
             // This runs after both success and caught failure, so the progress bar is hidden at 0
             // again. Early returns inside the try block skip this line.
             pBar.Value = 0;
-        }
-
-        protected DataTable GetSetup()
-        {
-            hwClass myClass = new hwClass();
-            // The Tag of the selected node's parent is spliced directly into an IN list. That
-            // list picks the settings row from HWS01. If no settings row matches, the row with
-            // S0100=0 is used as the default. If that default row is also missing, the Rows[0]
-            // reads of the callers will throw.
-            DataTable myDataTable = myClass.GetTable("select top 1 * from HWS01 where S0100 in (" + treeView1.SelectedNode.Parent.Tag.ToString() + ")");
-            if (myDataTable.Rows.Count == 0)
-            {
-                myDataTable = myClass.GetTable("select * from HWS01 where S0100=0");
-            }
-            return myDataTable;
         }
 
         // PageSize is "width|height" in centimetres. Value i is converted to points as cm ×

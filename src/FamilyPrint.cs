@@ -82,7 +82,7 @@ namespace OBMEVIK
             try
             {
                 hwClass h = new hwClass();
-                DataRow s = GetSetup().Rows[0];
+                DataRow s = h.GetSetup(treeView1.SelectedNode.Parent.Tag);
                 double w = PagePt(s["S0130"].ToString(), 0);
                 DataTable dt = h.Decode(h.GetParamTable("SELECT MID, A0201, A0207, A0208, A0218, A0219 FROM HWA02 WHERE A0200=? ORDER BY A0207, A0219", treeView1.SelectedNode.Tag), "A0201", "A0208");
                 if (dt.Rows.Count == 0)
