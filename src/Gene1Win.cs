@@ -2,16 +2,64 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Data;
 
 namespace OBMEVIK
 {
     public class Gene1Win : Form
     {
+        private ComboBox comboBox1;
+        private ComboBox comboBox2;
+        private DataGridView dataGridView1;
+        private Button button1;
+        private Button button2;
         private IContainer components = null;
+        private hwClass h = new hwClass();
 
         public Gene1Win()
         {
             InitializeComponent();
+        }
+
+        private void Gene1Win_Load(object sender, EventArgs e)
+        {
+            comboBox1.DataSource = h.Decode(h.GetTable("SELECT ID,A0000 FROM HWA00"), "A0000");
+        }
+
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            comboBox2.DataSource = h.Decode(h.GetParamTable("SELECT ID,A0101 FROM HWA01 WHERE A0100=?", comboBox1.SelectedValue), "A0101");
+        }
+
+        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DataTable dt = h.Decode(h.GetParamTable("SELECT A0207 AS 世,MAX(A0208) AS 字辈 FROM HWA02 WHERE A0200=? GROUP BY A0207 ORDER BY A0207", comboBox2.SelectedValue), "字辈");
+            dt.AcceptChanges();
+            dataGridView1.DataSource = dt;
+            dataGridView1.Columns[0].ReadOnly = true;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (comboBox2.SelectedValue == null)
+            {
+                MessageBox.Show("请选择卷宗！");
+                return;
+            }
+            dataGridView1.EndEdit();
+            this.BindingContext[dataGridView1.DataSource].EndCurrentEdit();
+            foreach (DataRow row in ((DataTable)dataGridView1.DataSource).Rows)
+            {
+                if (row.RowState == DataRowState.Modified)
+                    h.ExecParam("UPDATE HWA02 SET A0208=? WHERE A0200=? AND A0207=?", h.CharacterToCoding(row["字辈"].ToString()), comboBox2.SelectedValue, row["世"]);
+            }
+            comboBox2_SelectedIndexChanged(sender, e);
+            MessageBox.Show("保存完成！");
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)
@@ -25,16 +73,80 @@ namespace OBMEVIK
 
         private void InitializeComponent()
         {
+            this.comboBox1 = new ComboBox();
+            this.comboBox2 = new ComboBox();
+            this.dataGridView1 = new DataGridView();
+            this.button1 = new Button();
+            this.button2 = new Button();
+            ((ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
+            // 
+            // comboBox1
+            // 
+            this.comboBox1.DisplayMember = "A0000";
+            this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox1.Location = new Point(12, 12);
+            this.comboBox1.Name = "comboBox1";
+            this.comboBox1.Size = new Size(180, 20);
+            this.comboBox1.TabIndex = 0;
+            this.comboBox1.ValueMember = "ID";
+            this.comboBox1.SelectedIndexChanged += new EventHandler(this.comboBox1_SelectedIndexChanged);
+            // 
+            // comboBox2
+            // 
+            this.comboBox2.DisplayMember = "A0101";
+            this.comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox2.Location = new Point(202, 12);
+            this.comboBox2.Name = "comboBox2";
+            this.comboBox2.Size = new Size(185, 20);
+            this.comboBox2.TabIndex = 1;
+            this.comboBox2.ValueMember = "ID";
+            this.comboBox2.SelectedIndexChanged += new EventHandler(this.comboBox2_SelectedIndexChanged);
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.Location = new Point(12, 42);
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Size = new Size(375, 250);
+            this.dataGridView1.TabIndex = 2;
+            // 
+            // button1
+            // 
+            this.button1.Location = new Point(220, 305);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(75, 23);
+            this.button1.TabIndex = 3;
+            this.button1.Text = "保  存";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.Location = new Point(312, 305);
+            this.button2.Name = "button2";
+            this.button2.Size = new Size(75, 23);
+            this.button2.TabIndex = 4;
+            this.button2.Text = "退\u3000出";
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new EventHandler(this.button2_Click);
             // 
             // Gene1Win
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(559, 134);
+            this.ClientSize = new Size(399, 340);
+            this.Controls.Add(this.comboBox1);
+            this.Controls.Add(this.comboBox2);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button2);
             this.Name = "Gene1Win";
             this.Text = "编辑世代";
+            this.Load += new EventHandler(this.Gene1Win_Load);
+            ((ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
