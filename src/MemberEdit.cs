@@ -56,8 +56,9 @@ namespace OBMEVIK
 
         private void MemberEdit_Load(object sender, EventArgs e)
         {
-            comboBox4.DataSource = h.GetTable("SELECT C0100,C0101 FROM CODE01 WHERE C0102='3' ORDER BY C0104");
-            comboBox5.DataSource = h.GetTable("SELECT C0100,C0101 FROM CODE01 WHERE C0102='3' ORDER BY C0104");
+            DataTable hours = h.GetTable("SELECT C0100,C0101 FROM CODE01 WHERE C0102='3' ORDER BY C0104");
+            comboBox4.DataSource = hours;
+            comboBox5.DataSource = hours.Copy();
             comboBox1.DataSource = h.Decode(h.GetTable("SELECT ID,A0000 FROM HWA00"), "A0000");
         }
 
