@@ -101,12 +101,12 @@ namespace OBMEVIK
                 object gen = null;
                 foreach (DataRow r in dt.Rows)
                 {
-                    if (!r["A0207"].Equals(gen)) text += NOPPrintOrder(r["A0207"].ToString(), 0, (double)r["Y"], r["A0207"] + "," + r["A0208"], (oh++).ToString(), s["S0124"].ToString(), s["S0125"].ToString(), "1", w, "1", "0", 1, 0, 36, 36);
+                    if (!r["A0207"].Equals(gen)) text += NOPPrintOrder(oh.ToString(), 0, (double)r["Y"], r["A0207"] + "," + r["A0208"], (oh++).ToString(), s["S0124"].ToString(), s["S0125"].ToString(), "1", w, "1", "0", 1, 0, 36, 36);
                     gen = r["A0207"];
-                    text += PPrintName(r["MID"].ToString(), r["X"].ToString(), r["Y"].ToString(), r["A0201"].ToString(), (oh++).ToString(), s["S0127"].ToString(), s["S0128"].ToString(), "1", w);
+                    text += PPrintName(oh.ToString(), r["X"].ToString(), r["Y"].ToString(), r["A0201"].ToString(), (oh++).ToString(), s["S0127"].ToString(), s["S0128"].ToString(), "1", w);
                     foreach (DataRow p in dt.Select("MID=" + r["A0218"]))
                     {
-                        text += PPrintLine(r["MID"].ToString(), p["X"].ToString(), ((double)p["Y"] + 45.35).ToString(), r["X"].ToString(), r["Y"].ToString(), "black", (oh++).ToString(), "1", w, 11);
+                        text += PPrintLine(oh.ToString(), p["X"].ToString(), ((double)p["Y"] + 45.35).ToString(), r["X"].ToString(), r["Y"].ToString(), "black", (oh++).ToString(), "1", w, 11);
                     }
                 }
                 string file = textBox1.Text + "\\" + Title + ".htm";

@@ -81,7 +81,7 @@ namespace OBMEVIK
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Name = "HelpAbout";
-            this.Text = "关于弘网宗谱制作系统";
+            this.Text = "关于";
             this.Load += new EventHandler(this.HelpAbout_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

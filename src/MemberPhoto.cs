@@ -69,6 +69,7 @@ namespace OBMEVIK
             }
             try
             {
+                Image.FromFile(textBox1.Text).Dispose();
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Photo"));
                 File.Copy(textBox1.Text, Path.Combine(Application.StartupPath, "Photo", comboBox3.SelectedValue + ".jpg"), true);
                 comboBox3_SelectedIndexChanged(sender, e);

@@ -384,7 +384,7 @@ namespace OBMEVIK
       this.toolStripProgressBar1.Value = 60;
       // The .mht opens in a separate Internet Explorer process, and this call does not wait for
       // it.
-      System.Diagnostics.Process.Start("IExplore.exe", Application.StartupPath + "\\系统升级方法.mht");
+      System.Diagnostics.Process.Start("IExplore.exe", "\"" + Application.StartupPath + "\\系统升级方法.mht\"");
       this.toolStripProgressBar1.Value = 100;
       this.toolStripProgressBar1.Value = 0;
     }

@@ -136,6 +136,14 @@ namespace System.Data.OleDb
         public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
             new SqliteCommandBuilder(adapter.Inner);
+            // SQLite's builder leaves an AUTOINCREMENT ID out of its INSERT. The program's rows carry
+            // the IDs it means to keep (DataUpdate sets them), so the ID goes back in; NULL takes the next one.
+            adapter.Inner.RowUpdating += (sender, e) =>
+            {
+                if (e.StatementType != StatementType.Insert || !e.Row.Table.Columns.Contains("ID") || e.Command.CommandText.Contains("[ID]")) return;
+                e.Command.CommandText = Regex.Replace(e.Command.CommandText, @"\((.*)\) VALUES \(", "([ID], $1) VALUES (@ID, ");
+                e.Command.Parameters.Add(new SqliteParameter("@ID", e.Row["ID"]));
+            };
         }
     }
 

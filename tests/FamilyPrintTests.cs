@@ -63,7 +63,7 @@ public class FamilyPrintTests
         Assert.Contains("width:595.28pt;height:841.89pt", page);
         Assert.True(page.IndexOf("_x0000_t202' coordsize") < page.IndexOf("_x0000_n10"));
         Assert.Contains(">长房</span>", page);
-        var box = Regex.Matches(page, @"_x0000_n10(\d)'.*?left:([\d.]+)pt;top:([\d.]+)pt.*?ZH'>(\w+)</span>").Cast<Match>()
+        var box = Regex.Matches(page, @"_x0000_n10(\d+)'.*?left:([\d.]+)pt;top:([\d.]+)pt.*?ZH'>(\w+)</span>").Cast<Match>()
             .ToDictionary(m => m.Groups[4].Value, m => new[] { double.Parse(m.Groups[2].Value), double.Parse(m.Groups[3].Value) });
         Assert.Equal(new[] { "李大", "李明", "李芳", "李强" }, box.Keys);
         Assert.Equal(box["李大"][0], box["李明"][0]);
@@ -80,6 +80,8 @@ public class FamilyPrintTests
         var labels = Regex.Matches(page, @"_x0000_o10\d+'.*?top:([\d.]+)pt.*?>(\w+世 \w)</span>").Cast<Match>()
             .Select(m => m.Groups[2].Value + "@" + m.Groups[1].Value).ToArray();
         Assert.Equal(new[] { "一世 文@" + box["李大"][1], "二世 武@" + box["李明"][1], "三世 德@" + box["李强"][1] }, labels);
+        var ids = Regex.Matches(page, @"<b:Qsid[^>]*>(\d+)<").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+        Assert.Equal(ids.Length, ids.Distinct().Count());
         main.Dispose();
     }
 

@@ -70,6 +70,8 @@ public class MaintainTests
 
         Assert.Equal("系统初始化完成！", Ui.Click(Ui.Open<SysInit>(main), "button1").Last());
         Assert.Equal("0|0|0|0|" + before.Split('|')[4] + "|1|15", Rows(counts));
+        Ui.Exec("INSERT INTO HWA00 (A0000) VALUES ('x')");
+        Assert.Equal("2", Rows("SELECT ID FROM HWA00"));
         main.Dispose();
     }
 

@@ -126,6 +126,11 @@ public class MemberTests
         var f = Ui.Open<MemberPhoto>(main);
         Assert.Equal(new[] { "请选择照片！" }, Ui.Click(f, "button2"));
         Ui.Field<ComboBox>(f, "comboBox3").SelectedValue = 2;
+        string text = Path.Combine(Ui.Dir, "test.txt");
+        File.WriteAllText(text, "x");
+        Ui.Field<TextBox>(f, "textBox1").Text = text;
+        Assert.DoesNotContain("保存完成！", Ui.Click(f, "button2"));
+        Assert.False(File.Exists(photo));
         Ui.Field<TextBox>(f, "textBox1").Text = image;
         Assert.Equal(new[] { "保存完成！" }, Ui.Click(f, "button2"));
         Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(photo));
