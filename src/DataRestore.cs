@@ -66,7 +66,8 @@ namespace OBMEVIK
                         if (File.Exists(toFile))File.Delete(toFile);
                         File.Move(sourceFile, toFile);
 
-                        File.Copy(textBox1.Text, sourceFile);
+                        try { File.Copy(textBox1.Text, sourceFile); }
+                        catch { File.Copy(toFile, sourceFile, true); throw; }
                         TS.Value = 80;
                         UpdateData();
                         TS.Value = 100;

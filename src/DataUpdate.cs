@@ -96,7 +96,7 @@ namespace OBMEVIK
             switch (TableName)
             {
                 case "HWA00":
-                    for (int i = 0; i < da.Rows.Count; i++)
+                    for (int i = da.Rows.Count - ds.Rows.Count; i < da.Rows.Count; i++)
                     {
                         da.Rows[i]["A0000"] = h.CharacterToCoding(da.Rows[i]["A0000"].ToString());
                         da.Rows[i]["A0003"] = h.CharacterToCoding(da.Rows[i]["A0003"].ToString());
@@ -105,7 +105,7 @@ namespace OBMEVIK
                     }
                     break;
                 case "HWA01":
-                    for (int i = 0; i < da.Rows.Count; i++)
+                    for (int i = da.Rows.Count - ds.Rows.Count; i < da.Rows.Count; i++)
                     {
                         da.Rows[i]["ID"] = 100 + Convert.ToInt32(da.Rows[i]["ID"].ToString());
                         da.Rows[i]["A0101"] = h.CharacterToCoding(da.Rows[i]["A0101"].ToString());
@@ -116,7 +116,7 @@ namespace OBMEVIK
                     }
                     break;
                 case "HWA02":
-                    for (int i = 0; i < da.Rows.Count; i++)
+                    for (int i = da.Rows.Count - ds.Rows.Count; i < da.Rows.Count; i++)
                     {
                         da.Rows[i]["A0200"] = 100 + Convert.ToInt32(da.Rows[i]["A0200"].ToString());
                         da.Rows[i]["A0201"] = h.CharacterToCoding(da.Rows[i]["A0201"].ToString());

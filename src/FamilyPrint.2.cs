@@ -12,6 +12,7 @@ namespace OBMEVIK
             ToolStripProgressBar pBar = ((hwMain)MdiParent).toolStripProgressBar1;
             pBar.Visible = true;
             pBar.Value = 10;
+            Microsoft.Office.Interop.Word.Application wd = null;
             
             try
             {
@@ -274,7 +275,7 @@ namespace OBMEVIK
                 object Nothing = System.Type.Missing;
                 // Word is started hidden so that the conversion step is not shown. It is made
                 // visible only after the temp file has been removed.
-                Microsoft.Office.Interop.Word.Application wd = new Microsoft.Office.Interop.Word.ApplicationClass();
+                wd = new Microsoft.Office.Interop.Word.ApplicationClass();
                 wd.Visible = false;
                 object fileName1 = "C:\\WINDOWS\\TEMP\\qzhw.doc";
                 Microsoft.Office.Interop.Word.Document aDoc = wd.Documents.Open(ref fileName1, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing);
@@ -299,7 +300,9 @@ namespace OBMEVIK
             {
                 // Every failure ends here. The message notes two common causes: the output file is
                 // already open, or the date fields are malformed, which leads to out-of-range
-                // string index errors.
+                // string index errors. A Word that is still hidden is closed.
+                object Missing = System.Type.Missing;
+                if (wd != null && !wd.Visible) wd.Quit(ref Missing, ref Missing, ref Missing);
                 MessageBox.Show(err.Message + "\n\n如果前面生成的文件已打开，则请关闭此文件！\n\n如果出现索引和引用长度必须在该字符串内的位置，\n则有可能你的出生日期、结婚日期及去世日期格式不正确!");
             }
             // This runs after both success and caught failure, so the progress bar is hidden at 0
@@ -491,7 +494,7 @@ namespace OBMEVIK
             strRet = strRet + "  mso-border-alt:solid windowtext .5pt;padding:0cm 5.4pt 0cm 5.4pt'>";
             strRet = strRet + "  <p class=MsoNormal><span class=GramE><span style='font-size:" + FontSize + "pt;";
             strRet = strRet + "  font-family:" + FontName + ";";
-            strRet = strRet + "  color:" + FontColor + ";mso-font-kerning:0pt'>" + Content + "</span></p>";
+            strRet = strRet + "  color:" + FontColor + ";mso-font-kerning:0pt'>" + Content + "</span></span></p>";
             strRet = strRet + "  </td></tr>";
             return strRet;
         }

@@ -310,8 +310,7 @@ namespace OBMEVIK
             string strcontent = "";
             try
             {
-                // If reading fails, the message is shown and strcontent stays empty. The write
-                // below still runs, so the file is overwritten with empty text.
+                // If reading fails, the message is shown and the file is left as it is.
                 sr = new StreamReader(FileName, ecding);
                 strcontent = sr.ReadToEnd();
                 sr.Close();
@@ -320,6 +319,7 @@ namespace OBMEVIK
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message);
+                return;
             }
             finally
             {

@@ -40,9 +40,10 @@ namespace OBMEVIK
         public void printAll(System.Data.DataTable dt)
         {
             //创建Excel对象，若为空则可能没安装excel
+            ExcAPP.Application excelApp = null;
             try
             {
-                ExcAPP.Application excelApp = new ExcAPP.Application();  
+                excelApp = new ExcAPP.Application();  
 
                 if (excelApp == null)
                 {
@@ -84,11 +85,8 @@ namespace OBMEVIK
                 //禁止覆盖文件时弹出的提示  
                 excelApp.AlertBeforeOverwriting = false;                
 
-                //新建一个Workbook并保存  
-                excelApp.Workbooks.Add(true).Save();
-
                 //将Excel文件保存到程序目录  
-                excelApp.Save(Application.StartupPath+ "\\temp.xls");
+                excelApp.ActiveWorkbook.SaveAs(Application.StartupPath+ "\\temp.xls");
 
                 //关闭Excel  
                 excelApp.Quit();
@@ -99,6 +97,7 @@ namespace OBMEVIK
             }
             catch (Exception ex)
              {
+                 if (excelApp != null) excelApp.Quit();
                  MessageBox.Show(ex.Message, "错误提示");
 
              }
@@ -108,6 +107,7 @@ namespace OBMEVIK
         public void DataTableToExcel(System.Data.DataTable hwTable, string hwTableName, string DBFileName)
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            OleDbConnection conn = new OleDbConnection();
 
             try
             {
@@ -116,8 +116,6 @@ namespace OBMEVIK
                     + Application.StartupPath + "\\" + DBFileName + ";"
                     + "Extended Properties=\"Excel 8.0;HDR=YES\"";
 
-
-                OleDbConnection conn = new OleDbConnection();
                 conn.ConnectionString = strConn;
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand();
@@ -156,6 +154,10 @@ namespace OBMEVIK
             {
                 throw new Exception(EX.Message);
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public System.Data.DataTable GetExcelData(string sql,string DBFileName)
@@ -179,6 +181,7 @@ namespace OBMEVIK
             da.SelectCommand = cmd;
 
             da.Fill(ds);
+            conn.Close();
             return ds.Tables[0] ;
         }
 
@@ -200,8 +203,8 @@ namespace OBMEVIK
                 strSQL=strSQL+"hwid int identity(1,1),PRIMARY KEY (hwid)) ";
                 ExecData(strSQL, DBFileName);
 
-                ExecData("select * into BotTable from hwTable where 1=2", DBFileName);
-                ExecData("select * into TopTable from hwTable where 1=2", DBFileName);
+                ExecData("select * into BotTable from " + hwTableName + " where 1=2", DBFileName);
+                ExecData("select * into TopTable from " + hwTableName + " where 1=2", DBFileName);
             }
 
             catch (Exception e)
@@ -213,8 +216,8 @@ namespace OBMEVIK
         public void ExportData(System.Data.DataTable sTable, string hwTableName, string DBFileName)
         {
             string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
-                + Application.StartupPath + "\\" + DBFileName + "; "
-                + "Extended Properties = \"Excel 8.0\";HDR=Yes;IMEX=1";
+                + Application.StartupPath + "\\" + DBFileName + ";"
+                + "Extended Properties=\"Excel 8.0;HDR=Yes\"";
 
             
             System.Data.DataTable dataTable = new System.Data.DataTable();
@@ -452,7 +455,7 @@ namespace OBMEVIK
                     if (cpr < 0)
                     {
                         string hWTmp = "";
-                        if (iTmp != -1)
+                        if (iTmp != 0)
                             hWTmp = Convert.ToChar(64 + iTmp).ToString();
                         else
                             hWTmp = sTmp;

@@ -407,9 +407,6 @@ namespace OBMEVIK
       try
       {
         hwClass wc = new hwClass();
-        // The version stamp is written before the schema changes. Once this line succeeds, the
-        // startup prompt stops appearing even if a later step throws.
-        wc.ExecData("update hws02 set S0201='3.96' WHERE ID=1");
         // On a second run these ALTER statements add columns that already exist, so repeating the
         // upgrade stops at the first of them.
         wc.ExecData("alter table HWS01 Add S0135 char(10) null");
@@ -465,6 +462,9 @@ namespace OBMEVIK
             wc.ExecData("UPDATE HWA02 SET A0226=" + (i2 + 1).ToString() + " where ID=" + dtable1.Rows[i2][0].ToString());
           }
         }
+        // The version stamp is written last, so a step that throws leaves the version as it was and
+        // the startup prompt keeps asking for the upgrade.
+        wc.ExecData("update hws02 set S0201='3.96' WHERE ID=1");
         MessageBox.Show("升级完成！");
       }
       catch (Exception Err)

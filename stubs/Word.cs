@@ -12,6 +12,8 @@ namespace Microsoft.Office.Interop.Word
         public bool Visible { get; set; }
 
         public Documents Documents { get; } = new Documents();
+
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { }
     }
 
     public class ApplicationClass : Application { }

@@ -69,6 +69,12 @@ public class DatabaseJobTests
 
         var main = Ui.Main();
         var f = Ui.Open<DataRestore>(main);
+        // a backup that cannot be copied leaves the current database in its place
+        Ui.Field<TextBox>(f, "textBox1").Text = Path.Combine(Ui.Dir, "missing.hw");
+        Assert.Contains("missing.hw", Ui.Click(f, "button2")[2]);
+        Assert.Equal("3.96", Column("SELECT S0201 FROM HWS02"));
+
+        f = Ui.Open<DataRestore>(main);
         Ui.Field<TextBox>(f, "textBox1").Text = backup;
         Assert.Equal(new[] { "还原完成！" }, Ui.Click(f, "button2").Skip(2));
         Assert.Equal("3.96", Ui.Query(Path.Combine(Ui.Dir, "Document", "Restore.hw"), "SELECT S0201 FROM HWS02").Rows[0][0]);
@@ -93,17 +99,21 @@ public class DatabaseJobTests
             " CREATE TABLE HWA04 (ID INTEGER PRIMARY KEY); CREATE TABLE HWS01 (ID INTEGER PRIMARY KEY, S0100 int);" +
             " INSERT INTO HWA00 VALUES (3, '王氏族谱'); INSERT INTO HWA01 VALUES (1, 3, '长房');" +
             " INSERT INTO HWA02 VALUES (1, 1, '王一'), (2, 1, '王二'); INSERT INTO HWS01 VALUES (2, 3)");
+        // rows already in the current database stay as they are
+        Ui.Exec(Ui.Db, "INSERT INTO HWA00 (ID, A0000) VALUES (1, ?)", Ui.Code("李氏族谱"));
+        Ui.Exec(Ui.Db, "INSERT INTO HWA01 (ID, A0100, A0101) VALUES (5, 1, ?)", Ui.Code("长房"));
+        Ui.Member(9, 5, "李大", 1, "文", "1", 0, 1);
 
         var main = Ui.Main();
         var f = Ui.Open<DataUpdate>(main);
         Ui.Field<TextBox>(f, "textBox1").Text = old;
         Assert.Equal(new[] { "数据升级完成！" }, Ui.Click(f, "button2"));
 
-        var g = Ui.Query("SELECT ID, HWID, A0000 FROM HWA00").Rows[0];
-        Assert.Equal("3,3,王氏族谱", g[0] + "," + g[1] + "," + Ui.Text(g[2]));
-        var v = Ui.Query("SELECT ID, HWID, A0100, A0101 FROM HWA01").Rows[0];
-        Assert.Equal("101,1,3,长房", v[0] + "," + v[1] + "," + v[2] + "," + Ui.Text(v[3]));
-        Assert.Equal(new[] { "1,101,王一", "2,101,王二" }, Ui.Query("SELECT HWID, A0200, A0201 FROM HWA02 ORDER BY ID").Rows
+        Assert.Equal(new[] { "1,,李氏族谱", "3,3,王氏族谱" }, Ui.Query("SELECT ID, HWID, A0000 FROM HWA00 ORDER BY ID").Rows
+            .Cast<System.Data.DataRow>().Select(r => r[0] + "," + r[1] + "," + Ui.Text(r[2])));
+        Assert.Equal(new[] { "5,,1,长房", "101,1,3,长房" }, Ui.Query("SELECT ID, HWID, A0100, A0101 FROM HWA01 ORDER BY ID").Rows
+            .Cast<System.Data.DataRow>().Select(r => r[0] + "," + r[1] + "," + r[2] + "," + Ui.Text(r[3])));
+        Assert.Equal(new[] { "1,101,王一", "2,101,王二", ",5,李大" }, Ui.Query("SELECT HWID, A0200, A0201 FROM HWA02 ORDER BY ID").Rows
             .Cast<System.Data.DataRow>().Select(r => r[0] + "," + r[1] + "," + Ui.Text(r[2])));
         Assert.Equal("0,3", Column("SELECT S0100 FROM HWS01 ORDER BY ID"));
         main.Dispose();
